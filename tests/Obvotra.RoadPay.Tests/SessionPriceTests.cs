@@ -53,6 +53,27 @@ namespace Obvotra.RoadPay.Tests
         }
 
         [Fact]
+        public void AttrPartBillPricesAmountsAtTempPriceBeforeOfficialSession()
+        {
+            AttrPartBill.SessionCode = 3;
+            AttrPartBill bill = new AttrPartBill();
+            bill.TempPrice = 10;
+            bill.OfficialSessionCode = 5;
+            bill.OrginQuantity = 200;
+            bill.PCompDesignQuantity = 100;
+            bill.CompDesignQuantity = 50;
+
+            Assert.Equal(2000m, bill.DesignAMT);
+            Assert.Equal(1500m, bill.TCompAMT);
+            Assert.Equal(500m, bill.CompAMT);
+
+            bill.ItemPrice = 12;
+            Assert.Equal(500m, bill.CompAMT);
+            AttrPartBill.SessionCode = 5;
+            Assert.Equal(800m, bill.CompAMT);
+        }
+
+        [Fact]
         public void AttrPartBillAccountsAndMetersAtTheirPrecisions()
         {
             AttrPartBill.AccountAMTPrecision = 1;

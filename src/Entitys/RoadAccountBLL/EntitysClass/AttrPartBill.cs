@@ -444,21 +444,21 @@ namespace Obvotra.RoadPay.Entitys.AccountEntitys
 
 		#region 金额计算属性
 
-		public decimal DesignAMT{get{return Util.Calculate.Round(DesignQuantity*_ItemPrice,_AccountAMTPrecision);}}
-		public decimal BargainAMT{get{return Util.Calculate.Round(_BargainQuantity*_ItemPrice,_AccountAMTPrecision);}}
-		public decimal ChangeAMT{get{return Util.Calculate.Round(_ChangeQuantity*_ItemPrice,_AccountAMTPrecision);}}
-		public decimal AbandonAMT{get{return Util.Calculate.Round(_AbandonQuantity*_ItemPrice,_AccountAMTPrecision);}}
+		public decimal DesignAMT{get{return Util.Calculate.Round(DesignQuantity*ItemPrice,_AccountAMTPrecision);}}
+		public decimal BargainAMT{get{return Util.Calculate.Round(_BargainQuantity*ItemPrice,_AccountAMTPrecision);}}
+		public decimal ChangeAMT{get{return Util.Calculate.Round(_ChangeQuantity*ItemPrice,_AccountAMTPrecision);}}
+		public decimal AbandonAMT{get{return Util.Calculate.Round(_AbandonQuantity*ItemPrice,_AccountAMTPrecision);}}
 		public decimal ChangeAbandonAMT{get{return ChangeAMT + AbandonAMT;}}
-		public decimal WaterDestroyAMT{get{return Util.Calculate.Round(_WaterDestroyQuantity*_ItemPrice,_AccountAMTPrecision);}}
-		public decimal TotalAMT{get{return Util.Calculate.Round(TotalQuantity*_ItemPrice,_AccountAMTPrecision);}}
-		public decimal ChangeBargainAMT{get{return Util.Calculate.Round(ChangeBargainQuantity * _ItemPrice,_AccountAMTPrecision);}}
+		public decimal WaterDestroyAMT{get{return Util.Calculate.Round(_WaterDestroyQuantity*ItemPrice,_AccountAMTPrecision);}}
+		public decimal TotalAMT{get{return Util.Calculate.Round(TotalQuantity*ItemPrice,_AccountAMTPrecision);}}
+		public decimal ChangeBargainAMT{get{return Util.Calculate.Round(ChangeBargainQuantity * ItemPrice,_AccountAMTPrecision);}}
 
-		public decimal TCompDesignAMT{get{return Util.Calculate.Round(TCompDesignQuantity*_ItemPrice,_CompAMTPrecision);}}
-		public decimal TCompBargainAMT{get{return Util.Calculate.Round(TCompBargainQuantity*_ItemPrice,_CompAMTPrecision);}}
-		public decimal TCompChangeAMT{get{return Util.Calculate.Round(TCompChangeQuantity*_ItemPrice,_CompAMTPrecision);}}
-		public decimal TCompAbandonAMT{get{return Util.Calculate.Round(TCompAbandonQuantity*_ItemPrice,_CompAMTPrecision);}}
-		public decimal TCompWaterDestroyAMT{get{return Util.Calculate.Round(TCompWaterDestroyQuantity*_ItemPrice,_CompAMTPrecision);}}
-		public decimal TCompAMT{get{return Util.Calculate.Round(TCompQuantity*_ItemPrice,_CompAMTPrecision);}}
+		public decimal TCompDesignAMT{get{return Util.Calculate.Round(TCompDesignQuantity*ItemPrice,_CompAMTPrecision);}}
+		public decimal TCompBargainAMT{get{return Util.Calculate.Round(TCompBargainQuantity*ItemPrice,_CompAMTPrecision);}}
+		public decimal TCompChangeAMT{get{return Util.Calculate.Round(TCompChangeQuantity*ItemPrice,_CompAMTPrecision);}}
+		public decimal TCompAbandonAMT{get{return Util.Calculate.Round(TCompAbandonQuantity*ItemPrice,_CompAMTPrecision);}}
+		public decimal TCompWaterDestroyAMT{get{return Util.Calculate.Round(TCompWaterDestroyQuantity*ItemPrice,_CompAMTPrecision);}}
+		public decimal TCompAMT{get{return Util.Calculate.Round(TCompQuantity*ItemPrice,_CompAMTPrecision);}}
 
 		public decimal PCompDesignAMT{get{return Util.Calculate.Round(_PCompDesignQuantity*PreItemPrice,_CompAMTPrecision);}}
 		public decimal PCompBargainAMT{get{return Util.Calculate.Round(_PCompBargainQuantity*PreItemPrice,_CompAMTPrecision);}}
