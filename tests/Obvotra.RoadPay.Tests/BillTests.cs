@@ -141,13 +141,15 @@ namespace Obvotra.RoadPay.Tests
         }
 
         [Fact]
-        public void BillItemEntityKeepsColumnValuesPerInstance()
+        public void BillItemEntityDeclaresColumnsOnceAndKeepsValuesPerInstance()
         {
-            BillItemEntity first = new BillItemEntity();
+            KeyedBillItem first = new KeyedBillItem();
+            ArrayList keys = first.PrimaryKeys;
             KeyedBillItem second = new KeyedBillItem();
 
             Assert.Equal("T_AttrBillItem", first.TableName);
-            Assert.Equal(new ArrayList { "CodeNo" }, second.PrimaryKeys);
+            Assert.Equal(new ArrayList { "CodeNo" }, keys);
+            Assert.Same(keys, second.PrimaryKeys);
             Assert.Null(first.CodeNo);
 
             first.CodeNo = "0001";
