@@ -128,6 +128,9 @@ namespace Obvotra.RoadPay.Tests
             bill.SessionCode = 3;
 
             Assert.Equal(30.8m, bill.ContractAMT);
+            bill.ContractAMT = 30.8m;
+            Assert.Equal(10.25m, bill.ContractQuantity);
+            Assert.Equal(30.8m, bill.ContractAMT);
             Assert.Equal(8m, bill.ItemPrice);
             Assert.Equal(8m, bill.PreItemPrice);
             Assert.Equal(3m, bill.ContractPrice);

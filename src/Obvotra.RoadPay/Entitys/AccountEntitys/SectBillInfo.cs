@@ -87,7 +87,7 @@ namespace Obvotra.RoadPay.Entitys.AccountEntitys
             }
             set
             {
-                _contractQuantity = value;
+                // 合同金额由合同工程量和合同价格算出，赋值不改动工程量
             }
 
         }
