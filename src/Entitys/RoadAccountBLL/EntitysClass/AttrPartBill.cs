@@ -190,9 +190,8 @@ namespace Obvotra.RoadPay.Entitys.AccountEntitys
 			get
 			{
 				decimal price = _ItemPrice;
-				int ch=_SessionCode - 1;
 
-				if(ch<_OfficialSessionCode && _TempPrice!=0)
+				if(_SessionCode - 1<_OfficialSessionCode && _TempPrice!=0)
 					price = _TempPrice;
 
 				return price;

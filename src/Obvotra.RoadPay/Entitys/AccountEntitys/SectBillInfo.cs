@@ -140,8 +140,7 @@ namespace Obvotra.RoadPay.Entitys.AccountEntitys
             get
             {
                 decimal tempItemPrice = _itemPrice;
-                int compSessionCode = _sessionCode - 1;
-                if (compSessionCode < _officialSessionCode && _tempPrice != 0)
+                if (_sessionCode - 1 < _officialSessionCode && _tempPrice != 0)
                     tempItemPrice = _tempPrice;
                 return tempItemPrice;
             }
