@@ -1,9 +1,10 @@
 using System;
+using Obvotra.RoadPay.PayDefine;
 
 namespace Obvotra.RoadPay.Entitys.AccountEntitys
 {
     [Serializable]
-    public class PrjBill : Obvotra.RoadPay.PayDefine.ItemTypeBase, Obvotra.RoadPay.PayDefine.IPrjAccountQuantity, Obvotra.RoadPay.PayDefine.IPrjCompBill, Obvotra.RoadPay.PayDefine.IPrjBillFlag
+    public class PrjBill : ItemTypeBase, IPrjAccountQuantity, IPrjCompBill, IPrjBillFlag
     {
         private string _ChapterNo;
         /// <summary>
